@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement; 
+
+public class StartButton : MonoBehaviour {
+	
+	void Start() {
+		// Stops the screen dimming while the game waits on taps.
+		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+	}
+	
+	public void ClickTest() {
+		Application.LoadLevel("yuvarlak");
+
+	}
+	
+	
+}
