@@ -87,12 +87,14 @@ public static class Program
 	public static string View()
 	{
 		var parts = Engine.Objects.SelectMany(o => o.components).OfType<Text>().Select(t => t.text).Prepend(Engine.Scene).ToList();
-		var spinner = Engine.Objects.FirstOrDefault(o => o.components.Any(c => c is Turn or startturn));
+		var spinner = Spinner();
 		if (spinner != null) parts.Add("turn " + spinner.transform.rotation.eulerAngles.z.ToString("F1"));
 		var blocks = Blocks();
 		if (Engine.Scene == "yuvarlak") parts.Add("blocks " + blocks.Length + (blocks.Length > 0 ? " x " + blocks[^1].transform.position.x.ToString("F2") : ""));
 		return string.Join(" | ", parts);
 	}
+
+	public static GameObject Spinner() => Engine.Objects.FirstOrDefault(o => o.components.Any(c => c is Turn or startturn));
 
 	public static GameObject[] Blocks() => Engine.Objects.Where(o => o.tag == "kube").ToArray();
 

@@ -14,7 +14,7 @@ public class GameTests
 		return screen;
 	}
 
-	static float Spin() => Engine.Objects.First(o => o.components.Any(c => c is Turn or startturn)).transform.rotation.eulerAngles.z;
+	static float Spin() => Program.Spinner().transform.rotation.eulerAngles.z;
 
 	static StringWriter Capture()
 	{
