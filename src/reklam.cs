@@ -79,6 +79,13 @@ public class reklam : MonoBehaviour {
 		}
 	}
 	
+	// Releases this scene's ads, so they don't pile up across loads.
+	void OnDestroy ()
+	{
+		reklamObjesia.Destroy();
+		reklamObjesi.Destroy();
+	}
+	
 	
 	
 }

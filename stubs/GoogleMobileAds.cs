@@ -1,5 +1,6 @@
 // A plain stand-in for the mobile ads plug-in, not the plug-in: no network. An ad counts as loaded once
-// LoadAd was called; a banner prints a line when it turns shown or hidden, an interstitial when shown.
+// LoadAd was called (until Destroy); a banner prints a line when it turns shown or hidden (Destroy hides it),
+// an interstitial when shown.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -25,6 +26,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { }
 		public void Show() => Turn(true);
 		public void Hide() => Turn(false);
+		public void Destroy() => Turn(false);
 
 		void Turn(bool on)
 		{
@@ -41,5 +43,6 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) => loaded = true;
 		public bool IsLoaded() => loaded;
 		public void Show() => Console.WriteLine("interstitial ad shown");
+		public void Destroy() => loaded = false;
 	}
 }
