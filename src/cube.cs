@@ -32,8 +32,8 @@ public class cube : MonoBehaviour {
 	
 	
 	
-	// Update is called once per frame
-	void Update () {
+	// FixedUpdate is called once per physics step, so the push doesn't follow the frame rate
+	void FixedUpdate () {
 		
 		
 		GetComponent<Rigidbody2D>().AddForce(Vector3.left * speed);

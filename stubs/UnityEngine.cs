@@ -166,6 +166,7 @@ namespace UnityEngine
 				o.started = true;
 				Send(o, "Start");
 			}
+			foreach (var o in live) Send(o, "FixedUpdate");
 			foreach (var body in live.SelectMany(o => o.components).OfType<Rigidbody2D>())
 				body.transform.position += body.velocity * Time.deltaTime;
 			foreach (var o in live) Send(o, "Update");
