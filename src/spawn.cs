@@ -11,11 +11,10 @@ public class spawn : MonoBehaviour
 	{	}
 
 
-	void OnDestroy()
+	void Update()
 	{
 		
-			// Runs only when this object is destroyed. A touch beginning that frame pushes it
-			// left.
+			// A touch beginning this frame pushes it left.
 			if (Input.touchCount>0){
 
 				if (Input.GetTouch(0).phase == TouchPhase.Began)

@@ -140,7 +140,7 @@ public class GameTests
 		Program.Begin();
 		Run("start", "tap", "tap", "crash");
 		Assert.Equal(0, PlayerPrefs.GetInt("Reklam_INT"));
-		Assert.Equal("banner hidden\ninterstitial ad shown\nbanner hidden\nbanner shown\n", output.ToString());
+		Assert.Equal("banner hidden\ninterstitial ad shown\nbanner hidden\nhello\nbanner shown\n", output.ToString());
 	}
 
 	[Fact]
