@@ -35,9 +35,9 @@ public class reklam : MonoBehaviour {
 		reklamObjesi.LoadAd(request1);
 		
 		
-		// When the counter that reklamsayac increments reaches 4, the full-screen ad is shown and
+		// When the counter that reklamsayac increments is 4 or more, the full-screen ad is shown and
 		// the counter is reset.
-		if (reklami ==4)
+		if (reklami >=4)
 		{
 			StartCoroutine(ReklamiGoster());
 			reklami = 0;

@@ -130,7 +130,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void MenuVisitsCountAndTheFourthShowsInterstitialOnce()
+	public void MenuVisitsCountAndTheFourthOrLaterShowsInterstitialOnce()
 	{
 		var output = Capture();
 		PlayerPrefs.SetInt("Reklam_INT", 2);
@@ -138,9 +138,12 @@ public class GameTests
 		Assert.Equal(3, PlayerPrefs.GetInt("Reklam_INT"));
 		Run("start");
 		Program.Begin();
+		Run("start");
+		PlayerPrefs.SetInt("Reklam_INT", 4);
+		Program.Begin();
 		Run("start", "tap", "tap", "crash");
 		Assert.Equal(0, PlayerPrefs.GetInt("Reklam_INT"));
-		Assert.Equal("banner hidden\ninterstitial ad shown\nbanner hidden\nhello\nbanner shown\n", output.ToString());
+		Assert.Equal("banner hidden\ninterstitial ad shown\nbanner hidden\ninterstitial ad shown\nbanner hidden\nhello\nbanner shown\n", output.ToString());
 	}
 
 	[Fact]
