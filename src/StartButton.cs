@@ -6,7 +6,7 @@ public class StartButton : MonoBehaviour {
 	
 	void Start() {
 		// Stops the screen dimming while the game waits on taps.
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	public void ClickTest() {

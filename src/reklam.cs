@@ -22,7 +22,7 @@ public class reklam : MonoBehaviour {
 			.AddTestDevice("YOUR_TEST_DEVICE_ID")  // Test device.
 			.Build();
 		reklamObjesia.LoadAd(request);
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		reklami = PlayerPrefs.GetInt ("Reklam_INT");
 		
