@@ -15,60 +15,60 @@ public class Turn : MonoBehaviour {
 	void Update () {
 		// Each later check overrides earlier ones, so the highest threshold passed wins. For
 		// example, score 25 gives -40, a reversed spin.
-		int f = ScoreM.FindObjectOfType<ScoreM> ().score;
-		if (f == 0)
+		int score = ScoreM.FindObjectOfType<ScoreM> ().score;
+		if (score == 0)
 		{
 			zspeed=50;
 		}
-		if (f > 5)
+		if (score > 5)
 		{
 			zspeed=65;
 		}
 		
-		if (f > 10)
+		if (score > 10)
 		{
 			zspeed=70;
 		}
 		
-		if (f > 20)
+		if (score > 20)
 		{
 			zspeed=45;
 		}
-		if (f > 21)
+		if (score > 21)
 		{
 			zspeed=-40;
 		}
 		
-		if (f > 30)
+		if (score > 30)
 		{
 			zspeed=-60;
 		}
 		
-		if (f > 40)
+		if (score > 40)
 		{
 			zspeed=-10;
 		}
 		
-		if (f > 41)
+		if (score > 41)
 		{
 			zspeed=70;
 		}
 		
-		if (f > 50)
+		if (score > 50)
 		{
 			zspeed=90;
 		}
-		if (f > 70)
+		if (score > 70)
 		{
 			zspeed=120;
 		}
 		
-		if (f > 80)
+		if (score > 80)
 		{
 			zspeed=-90;
 		}
 		
-		if (f > 120)
+		if (score > 120)
 		{
 			zspeed=100;
 		}
