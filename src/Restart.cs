@@ -8,11 +8,11 @@ public class Restart : MonoBehaviour {
 	
 	public void RestartLevel()
 	{
-		StartCoroutine(tr());
+		StartCoroutine(ReloadLevel());
 		
 	}
 	
-	IEnumerator tr()
+	IEnumerator ReloadLevel()
 	{
 		// Waits one second before reloading the play scene.
 		yield return new WaitForSeconds(1f);
