@@ -11,17 +11,17 @@ public class reklam : MonoBehaviour {
 	
 	public int reklams;
 	
-	private BannerView reklamObjesia;	
+	private BannerView banner;	
 	
 	// Use this for initialization
 	void Start () 
 	{	
-		reklamObjesia = new BannerView("YOUR_BANNER_AD_UNIT_ID",AdSize.SmartBanner,AdPosition.Bottom);
+		banner = new BannerView("YOUR_BANNER_AD_UNIT_ID",AdSize.SmartBanner,AdPosition.Bottom);
 		AdRequest request = new AdRequest.Builder()
 			.AddTestDevice("SIMULATOR")  // Simulator.
 			.AddTestDevice("YOUR_TEST_DEVICE_ID")  // Test device.
 			.Build();
-		reklamObjesia.LoadAd(request);
+		banner.LoadAd(request);
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		reklami = PlayerPrefs.GetInt ("Reklam_INT");
@@ -70,19 +70,19 @@ public class reklam : MonoBehaviour {
 		// The banner shows on build index 1 and hides in the play scene.
 		if (Application.loadedLevel==1)
 		{
-			reklamObjesia.Show();
+			banner.Show();
 		}
 
 		if (Application.loadedLevelName=="yuvarlak")
 		{
-			reklamObjesia.Hide();
+			banner.Hide();
 		}
 	}
 	
 	// Releases this scene's ads, so they don't pile up across loads.
 	void OnDestroy ()
 	{
-		reklamObjesia.Destroy();
+		banner.Destroy();
 		reklamObjesi.Destroy();
 	}
 	
